@@ -54,6 +54,7 @@ public class Game : MonoBehaviour
 #if UNITY_ANDROID
         _interstitial = new InterstitialAd(AdUnitIdI);
         _requestI = new AdRequest.Builder().Build();
+        _interstitial.AdClosing += HandleAdLoaded;
         _interstitial.LoadAd(_requestI);
 #endif
     }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -56,4 +57,19 @@ public class SceneTests
         Assert.False(feed.isPlaying);
     }
 
+    [Fact]
+    public void AnInterstitialShowsAtStartAndAfterEachRescan()
+    {
+        TextWriter console = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        Program.LoadScene();
+        Frames(2);
+        Tap("RescanButton");
+        Frames(2);
+        Tap("RescanButton");
+        Frames(2);
+        Console.SetOut(console);
+        Assert.Equal(3, output.ToString().Split("Interstitial ").Length - 1);
+    }
 }
