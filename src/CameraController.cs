@@ -8,6 +8,7 @@ public class CameraController : MonoBehaviour
     public void RunCamera()
     {
         WebCamDevice[] devices = WebCamTexture.devices;
+        if (devices.Length == 0) return;
         // Always uses the first camera listed.
         _deviceName = devices[0].name;
         _wct = new WebCamTexture(_deviceName);

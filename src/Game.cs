@@ -52,6 +52,7 @@ public class Game : MonoBehaviour
     {
         _adClosed = true;
 #if UNITY_ANDROID
+        _interstitial.Destroy();
         _interstitial = new InterstitialAd(AdUnitIdI);
         _requestI = new AdRequest.Builder().Build();
         _interstitial.AdClosing += HandleAdLoaded;
