@@ -19,7 +19,7 @@ public class Game : MonoBehaviour
 #if UNITY_ANDROID
         _interstitial = new InterstitialAd(AdUnitIdI);
         _requestI = new AdRequest.Builder().Build();
-        _interstitial.AdClosing += HandleAdLoaded;
+        _interstitial.AdClosing += HandleAdClosed;
         _interstitial.LoadAd(_requestI);
 #endif
         GameObject.Find("ScanPanel").GetComponent<RectTransform>().anchoredPosition = new Vector2(Screen.width, 0);
@@ -48,14 +48,14 @@ public class Game : MonoBehaviour
 #endif
     }
 
-    public void HandleAdLoaded(object sender, EventArgs args)
+    public void HandleAdClosed(object sender, EventArgs args)
     {
         _adClosed = true;
 #if UNITY_ANDROID
         _interstitial.Destroy();
         _interstitial = new InterstitialAd(AdUnitIdI);
         _requestI = new AdRequest.Builder().Build();
-        _interstitial.AdClosing += HandleAdLoaded;
+        _interstitial.AdClosing += HandleAdClosed;
         _interstitial.LoadAd(_requestI);
 #endif
     }
